@@ -6,12 +6,8 @@ using AutoMate.Plugins.Excel.UI.Controls;
 using AutoMate.Plugins.UI;
 using AutoMate.Plugins.UI.WPF;
 using AutoMate.Plugins.UI.WPF.Controls;
-using AutoMate.Plugins.Validations;
-using AutoMate.Plugins.Validations.Excel;
 using AutoMate.Resources.Plugins.Excel;
-using AutoMate.Plugins.Excel.Common;
 using System.Windows.Controls;
-using AutoMate.Plugins.Session;
 
 namespace AutoMate.Plugins.Excel.UI.Activities.ExcelNative
 {

@@ -6,10 +6,7 @@ using AutoMate.Plugins.Excel.UI.Controls;
 using AutoMate.Plugins.UI;
 using AutoMate.Plugins.UI.WPF;
 using AutoMate.Plugins.UI.WPF.Controls;
-using AutoMate.Plugins.Validations;
-using AutoMate.Plugins.Validations.Excel;
 using System.Windows.Controls;
-using AutoMate.Plugins.Session;
 using AutoMate.Resources.Plugins.Excel;
 
 namespace AutoMate.Plugins.Excel.UI.Activities.ExcelNative

@@ -1,0 +1,10 @@
+using AutoMate.Plugins.Excel.Actions;
+
+namespace AutoMate.Plugins.Excel.Binders.Excel
+{
+    /// <summary>The values of an activate-worksheet step.</summary>
+    public class ActivateWorksheetBinder : SessionBinder
+    {
+        public ListItemColumns Columns { get; set; }
+    }
+}

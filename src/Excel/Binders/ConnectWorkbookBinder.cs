@@ -1,0 +1,14 @@
+using AutoMate.Plugins.Excel.Actions;
+using AutoMate.Plugins.UI;
+
+namespace AutoMate.Plugins.Excel.Binders.Excel
+{
+    /// <summary>The values of a connect-workbook step.</summary>
+    public class ConnectWorkbookBinder : ActivityBinder
+    {
+        public Connection ConnectionType { get; set; }
+        public bool SetWorksheetTemplateVariable { get; set; }
+        public string OpenPassword { get; set; }
+        public string ModifyPassword { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using AutoMate.Plugins.UI;
+
+namespace AutoMate.Plugins.Excel.Binders.Excel
+{
+    /// <summary>The values of a create-workbook step.</summary>
+    public class CreateWorkbookBinder : ActivityBinder
+    {
+        public bool SetWorksheetTemplateVariable { get; set; }
+    }
+}

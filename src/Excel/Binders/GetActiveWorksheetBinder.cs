@@ -1,0 +1,7 @@
+namespace AutoMate.Plugins.Excel.Binders.Excel
+{
+    /// <summary>The values of a get-active-worksheet step.</summary>
+    public class GetActiveWorksheetBinder : SessionBinder
+    {
+    }
+}

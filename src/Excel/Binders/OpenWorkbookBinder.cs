@@ -1,0 +1,9 @@
+using AutoMate.Plugins.UI;
+
+namespace AutoMate.Plugins.Excel.Binders.Excel
+{
+    /// <summary>The values of an open-workbook step.</summary>
+    public class OpenWorkbookBinder : ActivityBinder
+    {
+    }
+}

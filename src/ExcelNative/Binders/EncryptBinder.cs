@@ -1,0 +1,9 @@
+namespace AutoMate.Plugins.Excel.Binders.ExcelNative
+{
+    /// <summary>The values of an encrypt step.</summary>
+    public class EncryptBinder : ExcelNativeSessionBinder
+    {
+        public string EncryptionPassword { get; set; }
+        public bool OldOffice { get; set; }
+    }
+}

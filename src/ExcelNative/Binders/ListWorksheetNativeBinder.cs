@@ -1,0 +1,7 @@
+namespace AutoMate.Plugins.Excel.Binders.ExcelNative
+{
+    /// <summary>The values of a list-worksheets step.</summary>
+    public class ListWorksheetNativeBinder : ExcelNativeSessionBinder
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using AutoMate.Plugins.Excel.Actions;
+
+namespace AutoMate.Plugins.Excel.Binders.ExcelNative
+{
+    /// <summary>The values of a search-cell-value step.</summary>
+    public class SearchCellValueBinder : ExcelNativeSessionBinder
+    {
+        public SearchWorkSheetType SearchWorkSheetType { get; set; }
+    }
+}
