@@ -6,5 +6,7 @@ namespace AutoMate.Plugins.Excel.Binders.Excel
     public class ActivateWorksheetBinder : SessionBinder
     {
         public ListItemColumns Columns { get; set; }
+        public string WorksheetName { get; set; }
+        public string Index { get; set; }
     }
 }

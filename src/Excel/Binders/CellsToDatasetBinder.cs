@@ -6,6 +6,14 @@ namespace AutoMate.Plugins.Excel.Binders.Excel
     public class CellsToDatasetBinder : SessionBinder
     {
         public CellTypeMini CellTypeMode { get; set; }
+        public string DatasetName { get; set; }
+        public string StartCellVariable { get; set; }
+        public string EndCellVariable { get; set; }
+        public string StartRowVariable { get; set; }
+        public string StartColumnVariable { get; set; }
+        public string EndRowVariable { get; set; }
+        public string EndColumnVariable { get; set; }
         public WorksheetType TypeWorksheet { get; set; }
+        public string WorksheetName { get; set; }
     }
 }

@@ -7,8 +7,12 @@ namespace AutoMate.Plugins.Excel.Binders.Excel
     public class ConnectWorkbookBinder : ActivityBinder
     {
         public Connection ConnectionType { get; set; }
-        public bool SetWorksheetTemplateVariable { get; set; }
+        public string SessionName { get; set; }
+        public string OpenWorkbook { get; set; }
         public string OpenPassword { get; set; }
         public string ModifyPassword { get; set; }
+        public string Workbook { get; set; }
+        public bool SetWorksheetTemplateVariable { get; set; }
+        public string WorkbookTemplate { get; set; }
     }
 }

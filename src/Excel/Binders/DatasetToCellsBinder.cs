@@ -6,6 +6,11 @@ namespace AutoMate.Plugins.Excel.Binders.Excel
     public class DatasetToCellsBinder : SessionBinder
     {
         public CellTypeMini CellTypeMode { get; set; }
+        public string DatasetName { get; set; }
+        public string StartCellVariable { get; set; }
+        public string StartRowVariable { get; set; }
+        public string StartColumnVariable { get; set; }
         public WorksheetType TypeWorksheet { get; set; }
+        public string WorksheetName { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace AutoMate.Plugins.Excel.Binders.Excel
     /// <summary>The values of an open-workbook step.</summary>
     public class OpenWorkbookBinder : ActivityBinder
     {
+        public string Workbook { get; set; }
     }
 }

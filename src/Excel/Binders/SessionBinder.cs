@@ -8,7 +8,16 @@ namespace AutoMate.Plugins.Excel.Binders.Excel
     {
         public ResourceTypeConnection ResourceTypeConnection { get; set; }
         public Connection ConnectionType { get; set; }
+        public string OpenWorkbook { get; set; }
         public string OpenPassword { get; set; }
         public string ModifyPassword { get; set; }
+        public string Workbook { get; set; }
+        public bool Visible { get; set; }
+        public bool SetWorksheetTemplateVariable { get; set; }
+        public string WorkbookTemplate { get; set; }
+        public bool Overwrite { get; set; }
+        public ExcelEndSessionSave ExcelEndSessionSave { get; set; }
+        public string FileSaveAs { get; set; }
+        public string SessionName { get; set; }
     }
 }

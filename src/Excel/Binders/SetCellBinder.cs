@@ -6,8 +6,19 @@ namespace AutoMate.Plugins.Excel.Binders.Excel
     public class SetCellBinder : SessionBinder
     {
         public SetterType SetterType { get; set; }
-        public CellTypeMini CellTypeMode { get; set; }
+        public string NewValue { get; set; }
+        public string DatasetName { get; set; }
+        public CellTypeMini CellTypeMode { get; set; } = CellTypeMini.CellReference;
+        public string CellReferenceVariable { get; set; }
+        public string CellRowVariable { get; set; }
+        public string CellColumnVariable { get; set; }
+        public string StartCellVariable { get; set; }
+        public string StartRowVariable { get; set; }
+        public string StartColumnVariable { get; set; }
+        public string Content { get; set; }
         public DelimiterType DelimiterType { get; set; }
+        public string CustomDelimiter { get; set; }
         public WorksheetType TypeWorksheet { get; set; }
+        public string WorksheetName { get; set; }
     }
 }
