@@ -6,5 +6,7 @@ namespace AutoMate.Plugins.Excel.Binders.ExcelNative
     public class ActivateWorksheetNativeBinder : ExcelNativeSessionBinder
     {
         public ListItemColumns Columns { get; set; }
+        public string WorksheetName { get; set; }
+        public string Index { get; set; }
     }
 }

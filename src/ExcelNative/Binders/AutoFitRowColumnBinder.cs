@@ -5,6 +5,10 @@ namespace AutoMate.Plugins.Excel.Binders.ExcelNative
     /// <summary>The values of an autofit-row-or-column step.</summary>
     public class AutoFitRowColumnBinder : ExcelNativeSessionBinder
     {
+        public string RowColumnType { get; set; } = "Row";
+        public string Index { get; set; }
+        public string TotalCount { get; set; }
         public WorksheetType TypeWorksheet { get; set; }
+        public string WorksheetName { get; set; }
     }
 }

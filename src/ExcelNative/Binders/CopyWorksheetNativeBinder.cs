@@ -6,5 +6,8 @@ namespace AutoMate.Plugins.Excel.Binders.ExcelNative
     public class CopyWorksheetNativeBinder : ExcelNativeSessionBinder
     {
         public CopyWorkSheetType CopyWorkSheetType { get; set; }
+        public string DestinationWorkbook { get; set; }
+        public string SourceWorksheet { get; set; }
+        public string DestinationWorksheet { get; set; }
     }
 }

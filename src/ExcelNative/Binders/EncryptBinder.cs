@@ -5,5 +5,7 @@ namespace AutoMate.Plugins.Excel.Binders.ExcelNative
     {
         public string EncryptionPassword { get; set; }
         public bool OldOffice { get; set; }
+        public string EncryptionType { get; set; } = "Standard";
+        public string KeyLength { get; set; }
     }
 }

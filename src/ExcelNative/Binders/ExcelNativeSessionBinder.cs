@@ -8,7 +8,15 @@ namespace AutoMate.Plugins.Excel.Binders.ExcelNative
     {
         public ResourceTypeConnection ResourceTypeConnection { get; set; }
         public Connection ConnectionType { get; set; }
+        public string OpenWorkbook { get; set; }
         public string OpenPassword { get; set; }
+        public string Workbook { get; set; }
+        public bool SetWorksheetTemplateVariable { get; set; }
+        public string WorkbookTemplate { get; set; }
         public string TemplatePassword { get; set; }
+        public bool Overwrite { get; set; }
+        public ExcelEndSessionSave ExcelEndSessionSave { get; set; }
+        public string FileSaveAs { get; set; }
+        public string SessionName { get; set; }
     }
 }

@@ -5,7 +5,17 @@ namespace AutoMate.Plugins.Excel.Binders.ExcelNative
     /// <summary>The values of a get-active-cell step.</summary>
     public class GetActiveCellNativeBinder : ExcelNativeSessionBinder
     {
-        public CellType CellTypeMode { get; set; }
+        public CellType CellTypeMode { get; set; } = CellType.SingleCell;
+        public string CellReferenceVariable { get; set; }
+        public string CellRowVariable { get; set; }
+        public string CellColumnVariable { get; set; }
+        public string CellLeftVariable { get; set; }
+        public string CellRightVariable { get; set; }
+        public string CellUpperLeftRowVariable { get; set; }
+        public string CellUpperLeftColumnVariable { get; set; }
+        public string CellLowerRightRowVariable { get; set; }
+        public string CellLowerRightColumnVariable { get; set; }
         public WorksheetType TypeWorksheet { get; set; }
+        public string WorksheetName { get; set; }
     }
 }
