@@ -20,7 +20,7 @@ namespace AutoMate.Plugins.UI
             }
         }
 
-        /// <summary>Writes every public property into the step's parameters.</summary>
+        /// <summary>Writes every public property into the step's parameters; this stand-in needs nothing of the pane.</summary>
         public void Save(IDictionary<string, object> parameters, ActivityPropertyPane pane)
         {
             foreach (var property in GetType().GetProperties())
