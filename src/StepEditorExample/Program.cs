@@ -27,9 +27,10 @@ namespace StepEditorExample
         {
             var editors = new[] { typeof(SessionControl).Assembly, typeof(ExcelNativeSessionControl).Assembly }
                 .SelectMany(assembly => assembly.GetTypes())
-                .Where(type => type.GetCustomAttribute<ActivityPresentationAttribute>() != null)
-                .ToDictionary(type => type.GetCustomAttribute<ActivityPresentationAttribute>().Presents.Name);
-            if (args.Length == 0 || !editors.TryGetValue(args[0], out var editorType))
+                .Select(type => (Type: type, Presentation: type.GetCustomAttribute<ActivityPresentationAttribute>()))
+                .Where(found => found.Presentation != null)
+                .ToDictionary(found => found.Presentation.Presents.Name);
+            if (args.Length == 0 || !editors.TryGetValue(args[0], out var editor))
             {
                 foreach (var name in editors.Keys.OrderBy(name => name))
                     Console.WriteLine(name);
@@ -37,7 +38,8 @@ namespace StepEditorExample
             }
 
             var app = new Application();
-            var activity = editorType.GetCustomAttribute<ActivityPresentationAttribute>().Presents;
+            var editorType = editor.Type;
+            var activity = editor.Presentation.Presents;
             var pane = (ActivityPropertyPane)Activator.CreateInstance(editorType);
             pane.Action = activity.Namespace.EndsWith(".ExcelNative") ? new OPENDOCAction() : (PluginAction)new ExcelAction();
 
