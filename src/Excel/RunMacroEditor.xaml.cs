@@ -38,7 +38,7 @@ namespace AutoMate.Plugins.Excel.UI.Activities.Excel
 			args.IsValid = false;
 	
 
-			if (!Validate(txtOpenFile, !String.IsNullOrEmpty(txtOpenFile.Text), AutoMate.Resources.Plugins.Excel.R.ErrortxtFilesaveasEmpty))
+			if (!Validate(txtOpenFile, !String.IsNullOrEmpty(txtOpenFile.Text), AutoMate.Resources.Plugins.Excel.R.ErrorWorkbookEmpty))
 				return;
 	
 			if (!Validate(txtFilesaveas, !String.IsNullOrEmpty(txtFilesaveas.Text), AutoMate.Resources.Plugins.Excel.R.ErrortxtFilesaveasEmpty))
