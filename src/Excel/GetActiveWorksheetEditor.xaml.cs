@@ -45,7 +45,7 @@ namespace AutoMate.Plugins.Excel.UI.Activities.Excel
             // are blank, and it then fails and reports the error on cmbWorksheetVariable.
             if(string.IsNullOrWhiteSpace(this.cmbWorksheetVariable.Text) && string.IsNullOrWhiteSpace(this.cmIndexVariable.Text))
             {
-                if (!Validate(this.cmbWorksheetVariable, !string.IsNullOrEmpty(this.cmbWorksheetVariable.Text),
+                if (!Validate(this.cmbWorksheetVariable, !string.IsNullOrWhiteSpace(this.cmbWorksheetVariable.Text),
                     R.ErrorVariableEmpty))
                     return;
             }
