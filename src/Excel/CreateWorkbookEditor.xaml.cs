@@ -35,12 +35,11 @@ namespace AutoMate.Plugins.Excel.UI.Activities.Excel
 		{
 			// Assume the worst        
 			args.IsValid = false;
-			var temp = Binder;
 			if (!Validate(txtWorkbook, !String.IsNullOrEmpty(txtWorkbook.Text), AutoMate.Resources.Plugins.Excel.R.ErrorWorkbookEmpty))
 				return;
 			if (!Validate(txtSessionName, !String.IsNullOrEmpty(txtSessionName.Text), AutoMate.Resources.Plugins.Excel.R.ErrorSessionEmpty))
 				return;
-			if (temp.SetWorksheetTemplateVariable) { 
+			if (Binder.SetWorksheetTemplateVariable) { 
 			if (!Validate(txtWorkbookTemplate, !String.IsNullOrEmpty(txtWorkbookTemplate.Text), AutoMate.Resources.Plugins.Excel.R.ErrorWorkbookTemplateEmpty))
 				return;
 			}
@@ -51,20 +50,18 @@ namespace AutoMate.Plugins.Excel.UI.Activities.Excel
 		{
 			// Save Binder on switch
 			Binder.Save(args.Parameters, this);
-			var parameters = args.Parameters;
 			// The session name is written into the parameters through Action, after the binder has
 			// saved.
-			Action.SetSessionName(parameters, txtSessionName.Text);
+			Action.SetSessionName(args.Parameters, txtSessionName.Text);
 		}
 
 		void Editor_ActivityChanged(object sender, ActivityChangedEventArgs args)
 		{
 			// Convert base binder to proper type
 			Binder = args.Binder as CreateWorkbookBinder;
-			var paramaters = args.Parameters;
 			// The session name is read from the parameters rather than the binder, matching how
 			// ActivityChanging stores it.
-			txtSessionName.Text= Action.GetSessionName(paramaters);
+			txtSessionName.Text= Action.GetSessionName(args.Parameters);
 			expGeneral.IsExpanded = true;
 	}
 	}

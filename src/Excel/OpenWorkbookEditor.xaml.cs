@@ -60,8 +60,7 @@ namespace AutoMate.Plugins.Excel.UI.Activities.Excel
             // if both write the same parameter.
             Binder.Save(args.Parameters, this);
 
-            var param = args.Parameters;
-            Action.SetSessionName(param, this.txtSessionName.Text);
+            Action.SetSessionName(args.Parameters, this.txtSessionName.Text);
         }
 
         private void Editor_ActivityChanged(object sender, ActivityChangedEventArgs args)
@@ -70,10 +69,9 @@ namespace AutoMate.Plugins.Excel.UI.Activities.Excel
             // returns null as well.
             Binder = args.Binder as OpenWorkbookBinder;
 
-            var param = args.Parameters;
             // Runs after DataContext is replaced, so the text box is not overwritten by bindings
             // to the previous binder.
-            this.txtSessionName.Text = Action.GetSessionName(param);
+            this.txtSessionName.Text = Action.GetSessionName(args.Parameters);
             this.expGeneral.IsExpanded = true;
         }
 	}
