@@ -49,7 +49,7 @@ namespace AutoMate.Plugins.Excel.UI.Controls
 						return false;
 					// IsChecked is nullable, so comparing it to true treats both unchecked and
 					// indeterminate as no template.
-					if (txtTemplateWorkbook.IsChecked == true)
+					if (chkTemplateWorkbook.IsChecked == true)
 					{
 						if (!parent.Validate(txtWorkbookTemplate, !String.IsNullOrEmpty(txtWorkbookTemplate.Text), AutoMate.Resources.Plugins.Excel.R.ErrorWorkbookTemplateEmpty))
 							return false;

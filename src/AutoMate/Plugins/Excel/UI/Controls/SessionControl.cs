@@ -45,7 +45,7 @@ namespace AutoMate.Plugins.Excel.UI.Controls
 				{
 					if (!parent.Validate(txtWorkbook, !String.IsNullOrEmpty(txtWorkbook.Text), AutoMate.Resources.Plugins.Excel.R.ErrorWorkbookEmpty))
 						return false;
-					if (txtTemplateWorkbook.IsChecked == true)
+					if (chkTemplateWorkbook.IsChecked == true)
 					{
 						if (!parent.Validate(txtWorkbookTemplate, !String.IsNullOrEmpty(txtWorkbookTemplate.Text), AutoMate.Resources.Plugins.Excel.R.ErrorWorkbookTemplateEmpty))
 							return false;
